@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Copies game2.mensaje into this object's Text every frame; needs a Text component.
+/// </summary>
+public class mensajes2 : MonoBehaviour {
+  private Text txt;
+	// Use this for initialization
+	void Start () {
+        txt = gameObject.GetComponent<Text>();
+}
+	
+	// Update is called once per frame
+	void Update () {
+        txt.text = game2.mensaje;
+	}
+}
