@@ -1,0 +1,5 @@
+/// <summary>
+/// The shared match state of game under another name; it adds nothing.
+/// </summary>
+public class game4 : game {
+}
