@@ -151,7 +151,7 @@ public class controlador : MonoBehaviour {
 					tiempogolpe2=tiempogolpe2+1*Time.deltaTime;
 					if(tiempogolpe2>0.2f && sl2==false){
 						psla2=(GameObject)Instantiate(sla2,new Vector3(transform.position.x,transform.position.y+2,-10),sla.transform.rotation);
-						sl=true;
+						sl2=true;
 					}
 					if(tiempogolpe2>1f){
 						tiempogolpe2=0;
@@ -325,7 +325,7 @@ public class controlador : MonoBehaviour {
 						camera3.SetActive(false);
 						camara1.SetActive(false);
 						camara2.SetActive(true);
-						movecamera2.posicion=true;
+						movecamera.posicion=true;
 						corriendo=false;
 					}else{
 						anim.CrossFade("goku.qc_skeleton|fly_forward");

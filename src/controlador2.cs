@@ -262,7 +262,7 @@ public class controlador2 : MonoBehaviour
                     if (tiempogolpe2 > 0.2 && !sl2)
                     {
                         psla2 = Instantiate(sla2, new Vector3(transform.position.x, transform.position.y + 2, -10), sla.transform.rotation);
-                        sl = true;
+                        sl2 = true;
                     }
                     if (tiempogolpe2 > 1)
                     {

@@ -231,10 +231,8 @@ public class controlador3 : MonoBehaviour
 				tiempogolpe2 = tiempogolpe2 +  1 * Time.deltaTime;//EFECTO Y TIEMPO DE DURACION 
 				if(tiempogolpe2 >0.2f && sl2 == false)
 				{
-					// This flow sets sl rather than sl2, so sl2 stays false and the right-hand
-					// effect is instantiated again on every frame from 0.2 to 1 second.
 					psla2 = (GameObject) Instantiate(sla2, new Vector3(transform.position.x,transform.position.y+2,-10),sla.transform.rotation);
-					sl = true;//PREFAB PARA GOLPES DIFERENTES 
+					sl2 = true;//PREFAB PARA GOLPES DIFERENTES 
 				}
 				if(tiempogolpe2 > 1)
 				{
@@ -453,7 +451,7 @@ public class controlador3 : MonoBehaviour
 					camera3.SetActive(false);	
 					camara1.SetActive(false);
 					camara2.SetActive(true);
-					movecamera2.posicion = true;
+					movecamera3.posicion = true;
 					corriendo = false;
 				}
 				else

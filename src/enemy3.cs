@@ -852,10 +852,9 @@ public class enemy3 : MonoBehaviour
                 }
                 if (game.sayayin == 3)
                 {
-                    // At level 3 this branch lowers power and the power bar, not life.
-                    poder = poder - 8;
+                    vida = vida - 8;
 
-                    barravida2.vida9 = (int)barravida2.vida9 + 8;
+                    barravida2.vida2 = (int)barravida2.vida2 + 8;
                 }
 
             }
@@ -900,9 +899,9 @@ public class enemy3 : MonoBehaviour
                     }
                     if (game.sayayin == 3)
                     {
-                        poder = poder - 8;
+                        vida = vida - 8;
 
-                        barravida2.vida9 = (int)barravida2.vida9 + 8;
+                        barravida2.vida2 = (int)barravida2.vida2 + 8;
                     }
 
                 }

@@ -627,11 +627,10 @@ public class enemy5 : MonoBehaviour
                 }
             }
         }
-        // A right-foot contact only raises the extra-hit flag of the other opponent script; it
-        // does not damage this fighter directly.
-        if (collision.gameObject.name == "Bip01 R Foot_end" && !enemy4.golpeextra)
+        // A right-foot contact only raises the extra-hit flag; the damage is applied in Update.
+        if (collision.gameObject.name == "Bip01 R Foot_end" && !golpeextra)
         {
-            enemy4.golpeextra = true;
+            golpeextra = true;
         }
         // Blast hits knock the fighter down, switch to the first camera and start the bmover
         // knockback and counter. Damage is 10, 20 or 30 by sayayin level, and the hit is ignored

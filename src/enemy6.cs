@@ -606,9 +606,9 @@ public class enemy6 : MonoBehaviour {
 		}
 		if (collision.gameObject.name == "Bip01 R Foot_end")
 		{
-			if(enemy3.golpeextra==false)
+			if(golpeextra==false)
 			{
-			enemy3.golpeextra=true;
+			golpeextra=true;
 			}
 		}
 		// A ball or beam knocks it down, switches to camera 1 and starts the rightward drift with

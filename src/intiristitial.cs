@@ -31,6 +31,7 @@ public class intiristitial : MonoBehaviour
 		game.anuncio = false;
 		game.activado = false;
 		this.RequestInterstitial ();
+		this.RequestBanner ();
 	}
 
 	/// <summary>

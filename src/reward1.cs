@@ -43,6 +43,11 @@ public class reward1 : MonoBehaviour {
 
 	}
 
+	// The video ad is one for the whole run: this screen's reward handler goes with the screen.
+	void OnDestroy() {
+		videoView.OnAdRewarded -= HandleOnAdRewarded;
+	}
+
 	void OnGUI ()
 	{
 		//Llama

@@ -41,6 +41,11 @@ public class reward2 : MonoBehaviour {
 	void Update() {
 
 	}
+
+	// The video ad is one for the whole run: this screen's reward handler goes with the screen.
+	void OnDestroy() {
+		videoView.OnAdRewarded -= HandleOnAdRewarded;
+	}
 		
 	void OnGUI ()
 	{

@@ -42,6 +42,11 @@ public class reward4 : MonoBehaviour {
 
 	}
 
+	// The video ad is one for the whole run: this screen's reward handler goes with the screen.
+	void OnDestroy() {
+		videoView.OnAdRewarded -= HandleOnAdRewarded;
+	}
+
 	void OnGUI ()
 	{
 		//Call

@@ -18,6 +18,10 @@ public class video: MonoBehaviour {
   void Update () {
 
   }
+  // The video ad is one for the whole run: this screen's reward handler goes with the screen.
+  void OnDestroy () {
+    videoView.OnAdRewarded -= HandleOnAdRewarded;
+  }
   void Start () {
 
     videoView = RewardBasedVideoAd.Instance;
