@@ -4,9 +4,9 @@ using System;
 
 namespace GoogleMobileAds.Api
 {
-    public enum AdPosition { Top, Bottom }
+    public enum AdPosition { Top }
 
-    public enum Gender { Unknown, Male, Female }
+    public enum Gender { Male }
 
     public class AdSize
     {
