@@ -49,6 +49,11 @@ public class MenuTests : GameTest
         Assert.Equal(2, Count(Output, "[ads] banner destroyed"));
         Run("click Salir");
         Assert.Equal(menu, host.scene);
+
+        // Leaving a scene straight after a script opened it.
+        Run("load " + menu, "click +100KI video", "load " + menu);
+        Assert.Equal(menu, host.scene);
+        Assert.DoesNotContain("[error]", Output);
     }
 
     [Fact]
