@@ -35,10 +35,11 @@ public class intiristitial : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Replaces the current interstitial with a newly requested one; call this before showing
+	/// Destroys the current interstitial and requests a new one; call this before showing
 	/// another ad.
 	/// </summary>
 	public void crear(){
+		this.interstitial.Destroy ();
 		this.RequestInterstitial ();
 	}
 	

@@ -42,9 +42,15 @@ public class reward3 : MonoBehaviour {
 
 	}
 
-	// The video ad is one for the whole run: this screen's reward handler goes with the screen.
+	// The video ad is one for the whole run: this screen's handlers go with the screen.
 	void OnDestroy() {
+		videoView.OnAdClosed -= HandleRewardAdClosing;
+		videoView.OnAdFailedToLoad -= HandleRewardAdFailedToLoad;
+		videoView.OnAdLeavingApplication -= HandleOnAdLeavingApplication;
+		videoView.OnAdLoaded -= HandleRewardAdLoaded;
+		videoView.OnAdOpening -= HandleRewardAdOpened;
 		videoView.OnAdRewarded -= HandleOnAdRewarded;
+		videoView.OnAdStarted -= HandleRewardStarted;
 	}
 
 	void OnGUI ()

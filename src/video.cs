@@ -18,9 +18,15 @@ public class video: MonoBehaviour {
   void Update () {
 
   }
-  // The video ad is one for the whole run: this screen's reward handler goes with the screen.
+  // The video ad is one for the whole run: this screen's handlers go with the screen.
   void OnDestroy () {
+    videoView.OnAdClosed -= HandleRewardAdClosing;
+    videoView.OnAdFailedToLoad -= HandleRewardAdFailedToLoad;
+    videoView.OnAdLeavingApplication -= HandleOnAdLeavingApplication;
+    videoView.OnAdLoaded -= HandleRewardAdLoaded;
+    videoView.OnAdOpening -= HandleRewardAdOpened;
     videoView.OnAdRewarded -= HandleOnAdRewarded;
+    videoView.OnAdStarted -= HandleRewardStarted;
   }
   void Start () {
 
@@ -90,6 +96,7 @@ public class video: MonoBehaviour {
 
   void HandleRewardAdClosing (object sender, EventArgs args) {
     print ("HandleRewardAdClosing event received");
+    LoadRewardBasedAD ();
   }
 
   public void HandleOnAdRewarded (object sender, Reward args) {

@@ -107,6 +107,8 @@ namespace GoogleMobileAds.Api
             if (Open())
                 Close();
         }
+
+        public void Destroy() { Console.WriteLine("[ads] interstitial destroyed"); }
     }
 
     public class BannerView : Ad

@@ -29,17 +29,20 @@ public class VideoTests : GameTest
             Assert.Equal(100 * (step + 1), game.Rki);
             Assert.Equal(menus[step], host.scene);
         }
+        // The screens left behind answer no more of the shared ad's events.
+        Assert.Equal(Count(Output, "[ads] rewarded video loaded"), Count(Output, "HandleRewardAdLoaded event received."));
+        Assert.Equal(menus.Length, Count(Output, "HandleRewardAdOpened event received"));
     }
 
     [Fact]
-    public void Video_Mostrar_pays_in_place_and_a_second_tap_before_a_new_load_is_not_ready()
+    public void Video_Mostrar_pays_in_place_and_a_closed_video_loads_the_next()
     {
         Run("load 10", "call video Mostrar");
         Assert.Equal(100, game.Rki);
         Assert.Equal(10, host.scene);
 
         Run("call video Mostrar");
-        Assert.Equal(100, game.Rki);
-        Assert.Contains("VideoReward is not ready yet.", Output);
+        Assert.Equal(200, game.Rki);
+        Assert.DoesNotContain("VideoReward is not ready yet.", Output);
     }
 }
