@@ -393,6 +393,7 @@ public class controlador : MonoBehaviour {
 					game.mensaje=string.Empty;
 					golpe=2;
 					psespada=(GameObject)Instantiate(sespada,new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
+					bsespada=true;
 				}
 				// Energy goes down only after 0.5 s, inside the ataque2 timer, not when the button
 				// is pressed.
@@ -403,6 +404,7 @@ public class controlador : MonoBehaviour {
 						ataque2=true;
 						golpe=4;
 						psespada=(GameObject)Instantiate(sespada,new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
+						bsespada=true;
 						game.mensaje=string.Empty;
 					}
 					if(game.poder<50){
@@ -449,6 +451,9 @@ public class controlador : MonoBehaviour {
 			game.mensaje=string.Empty;
 			ataque=false;
 			ataque2=false;
+			tiempoa2=0;
+			poderlanzado=false;
+			Destroy(pspoder3);
 			ataque3=false;
 			ataque4=false;
 			caido = false;
@@ -484,6 +489,9 @@ public class controlador : MonoBehaviour {
 			game.mensaje=string.Empty;
 			ataque=false;
 			ataque2=false;
+			tiempoa2=0;
+			poderlanzado=false;
+			Destroy(pspoder3);
 			ataque3=false;
 			ataque4=false;
 			caido = false;
@@ -521,6 +529,9 @@ public class controlador : MonoBehaviour {
 			game.mensaje=string.Empty;
 			ataque=false;
 			ataque2=false;
+			tiempoa2=0;
+			poderlanzado=false;
+			Destroy(pspoder3);
 			ataque3=false;
 			ataque4=false;
 			caido = false;
@@ -562,6 +573,9 @@ public class controlador : MonoBehaviour {
 			game.mensaje=string.Empty;
 			ataque=false;
 			ataque2=false;
+			tiempoa2=0;
+			poderlanzado=false;
+			Destroy(pspoder3);
 			ataque3=false;
 			ataque4=false;
 			golpeado=false;
@@ -601,6 +615,9 @@ public class controlador : MonoBehaviour {
 			game.mensaje=string.Empty;
 			ataque=false;
 			ataque2=false;
+			tiempoa2=0;
+			poderlanzado=false;
+			Destroy(pspoder3);
 			ataque3=false;
 			ataque4=false;
 			golpeado=false;
@@ -640,6 +657,9 @@ public class controlador : MonoBehaviour {
 			game.mensaje=string.Empty;
 			ataque=false;
 			ataque2=false;
+			tiempoa2=0;
+			poderlanzado=false;
+			Destroy(pspoder3);
 			ataque3=false;
 			ataque4=false;
 			golpeado=false;

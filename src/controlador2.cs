@@ -562,6 +562,7 @@ public class controlador2 : MonoBehaviour
                         anim.CrossFade("ssj2goku.qc_skeleton|ref_charge_kamehameha");
                         game.mensaje = string.Empty;
                         pspatada = Instantiate(spuño, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        bpspatada = true;
                         ataque3 = true;
                     }
                     if (game.poder < 50)
@@ -589,6 +590,7 @@ public class controlador2 : MonoBehaviour
                         game.mensaje = string.Empty;
                         golpe = 2;
                         psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        bsespada = true;
                     }
                 }
                 if (mButtonF.isDown)
@@ -602,6 +604,7 @@ public class controlador2 : MonoBehaviour
                         ataque2 = true;
                         golpe = 4;
                         psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        bsespada = true;
                         game.mensaje = string.Empty;
                     }
                     if (game.poder < 50)
@@ -662,6 +665,9 @@ public class controlador2 : MonoBehaviour
             game.mensaje = string.Empty;
             ataque = false;
             ataque2 = false;
+            tiempoa2 = 0;
+            poderlanzado = false;
+            Destroy(pspoder3);
             ataque3 = false;
             ataque4 = false;
             caido = false;
@@ -706,6 +712,9 @@ public class controlador2 : MonoBehaviour
             game.mensaje = string.Empty;
             ataque = false;
             ataque2 = false;
+            tiempoa2 = 0;
+            poderlanzado = false;
+            Destroy(pspoder3);
             ataque3 = false;
             ataque4 = false;
             caido = false;
@@ -751,6 +760,9 @@ public class controlador2 : MonoBehaviour
             game.mensaje = string.Empty;
             ataque = false;
             ataque2 = false;
+            tiempoa2 = 0;
+            poderlanzado = false;
+            Destroy(pspoder3);
             ataque3 = false;
             ataque4 = false;
             caido = false;
@@ -801,6 +813,9 @@ public class controlador2 : MonoBehaviour
             game.mensaje = string.Empty;
             ataque = false;
             ataque2 = false;
+            tiempoa2 = 0;
+            poderlanzado = false;
+            Destroy(pspoder3);
             ataque3 = false;
             ataque4 = false;
             golpeado = false;
@@ -849,6 +864,9 @@ public class controlador2 : MonoBehaviour
             game.mensaje = string.Empty;
             ataque = false;
             ataque2 = false;
+            tiempoa2 = 0;
+            poderlanzado = false;
+            Destroy(pspoder3);
             ataque3 = false;
             ataque4 = false;
             golpeado = false;
@@ -895,6 +913,9 @@ public class controlador2 : MonoBehaviour
             game.mensaje = string.Empty;
             ataque = false;
             ataque2 = false;
+            tiempoa2 = 0;
+            poderlanzado = false;
+            Destroy(pspoder3);
             ataque3 = false;
             ataque4 = false;
             golpeado = false;

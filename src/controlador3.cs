@@ -500,10 +500,9 @@ public class controlador3 : MonoBehaviour
 			}
 			if(mButtonA.isDown)
 			{
-				// The special needs more than 50 energy and no special already running from the
-				// player or enemies 1 to 3; the special itself later costs 150, so energy can go
-				// below zero.
-				if(ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false && game.poder > 50 && enemy.iespecial == false && enemy2.iespecial == false && enemy3.iespecial == false && pespecial == false)//EVALUACION DE BOTONES Y LLAMADO DE ESTADOS 
+				// The special needs more than the 150 energy it later costs and no special already
+				// running from the player or enemies 1 to 3.
+				if(ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false && game.poder > 150 && enemy.iespecial == false && enemy2.iespecial == false && enemy3.iespecial == false && pespecial == false)//EVALUACION DE BOTONES Y LLAMADO DE ESTADOS 
 				{
 					// Speeds the charge animation by 6 so it fits the roughly 2.1 second special
 					// timeline in Update.
@@ -511,11 +510,12 @@ public class controlador3 : MonoBehaviour
 					anim.CrossFade("ssj2goku.qc_skeleton|ref_charge_kamehameha");//LLAMADA DE METODO 
 					game.mensaje = string.Empty;//CADENA VACIA EN MENSAJES 
 					pspatada = (GameObject) Instantiate(spuño, new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
+					bpspatada = true;
 					ataque3  =true;
 				}
-				// At exactly 50 energy neither branch runs: the attack is refused and no message
+				// At exactly 150 energy neither branch runs: the attack is refused and no message
 				// is shown.
-				if(game.poder < 50)
+				if(game.poder < 150)
 				{
 					game.mensaje = "Low Energy for this Attack";
 				}
@@ -527,6 +527,7 @@ public class controlador3 : MonoBehaviour
 				game.mensaje = string.Empty;
 				golpe = 2;
 				psespada = (GameObject) Instantiate(sespada, new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
+				bsespada = true;
 			}
 			if(mButtonF.isDown)
 			{
@@ -537,6 +538,7 @@ public class controlador3 : MonoBehaviour
 					ataque2 = true;
 					golpe = 4;
 					psespada = (GameObject) Instantiate(sespada, new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
+					bsespada = true;
 					game.mensaje = string.Empty;
 				}
 				if(game.poder < 50)
@@ -577,6 +579,9 @@ public class controlador3 : MonoBehaviour
 			game.mensaje = string.Empty;
 			ataque = false;
 			ataque2  =  false;
+			tiempoa2 = 0;
+			poderlanzado = false;
+			Destroy(pspoder3);
 			ataque3 =  false;
 			ataque4 = false;
 			caido = false;
@@ -619,6 +624,9 @@ public class controlador3 : MonoBehaviour
 			game.mensaje = string.Empty;
 			ataque = false;
 			ataque2  =  false;
+			tiempoa2 = 0;
+			poderlanzado = false;
+			Destroy(pspoder3);
 			ataque3 =  false;
 			ataque4 = false;
 			caido = false;
@@ -662,6 +670,9 @@ public class controlador3 : MonoBehaviour
 			game.mensaje = string.Empty;
 			ataque = false;
 			ataque2  =  false;
+			tiempoa2 = 0;
+			poderlanzado = false;
+			Destroy(pspoder3);
 			ataque3 =  false;
 			ataque4 = false;
 			caido = false;
@@ -709,6 +720,9 @@ public class controlador3 : MonoBehaviour
 			game.mensaje = string.Empty;
 			ataque = false;
 			ataque2  =  false;
+			tiempoa2 = 0;
+			poderlanzado = false;
+			Destroy(pspoder3);
 			ataque3 =  false;
 			ataque4 = false;
 			golpeado = false;
@@ -754,6 +768,9 @@ public class controlador3 : MonoBehaviour
 			game.mensaje = string.Empty;
 			ataque = false;
 			ataque2  =  false;
+			tiempoa2 = 0;
+			poderlanzado = false;
+			Destroy(pspoder3);
 			ataque3 =  false;
 			ataque4 = false;
 			golpeado = false;
@@ -799,6 +816,9 @@ public class controlador3 : MonoBehaviour
 			game.mensaje = string.Empty;
 			ataque = false;
 			ataque2  =  false;
+			tiempoa2 = 0;
+			poderlanzado = false;
+			Destroy(pspoder3);
 			ataque3 =  false;
 			ataque4 = false;
 			golpeado = false;

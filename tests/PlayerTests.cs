@@ -38,6 +38,29 @@ public class PlayerTests : GameTest
         Assert.Equal(156f, barravida2.vida3);
     }
 
+    [Theory]
+    [InlineData(1, "controlador", "goku.qc_skeleton")]
+    [InlineData(2, "controlador2", "ssj2goku.qc_skeleton")]
+    [InlineData(3, "controlador3", "wze.Goku-Fukkatsu.FDSS.qc_skeleton")]
+    public void A_hit_after_the_beam_fired_ends_it_and_the_next_beam_fires_and_costs_again(int form, string name, string skeleton)
+    {
+        Match();
+        for (int next = 2; next <= form; next++)
+        {
+            Charge(next == 2 ? 501 : 1001);
+            Press("W");
+        }
+        Until(() => Playing(name) == skeleton + "|fly_idle");
+        Press("F", 40);
+        float energy = game.poder;
+        Run("hit mano1 " + name);
+        Assert.Null(Find("spoder3(Clone)"));
+
+        Until(() => Playing(name) == skeleton + "|fly_idle");
+        Press("F", 31);
+        Assert.Equal(energy - 50, game.poder);
+    }
+
     [Fact]
     public void Below_50_energy_the_beam_and_the_special_are_refused_and_every_message_text_says_so()
     {
