@@ -197,7 +197,7 @@ public class enemy : MonoBehaviour {
 				}
 				// After a knockback from a beam or lightning ball the enemy slides 0.4 units right
 				// per frame while x is below 43. After 1 s there is a 50% chance of a counter
-				// medium attack, and that attack does not check for enough energy.
+				// medium attack, if the enemy has more than the 50 energy it spends.
 				if(bmover)
 				{
 					tiempomover = tiempomover + 1 * Time.deltaTime;
@@ -206,7 +206,7 @@ public class enemy : MonoBehaviour {
 					if(tiempomover > 1)
 					{
 						accion = Random.value;
-						if(accion < 0.5)
+						if(accion < 0.5 && poder > 50)
 						{
 							anim.CrossFade("Bergamo.qc_skeleton|left_medium_attack1");
 							pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x-2, transform.position.y, -10f), sespada.transform.rotation);	
@@ -232,6 +232,9 @@ public class enemy : MonoBehaviour {
 						ataque2 = false;
 						ataque3 = false;
 						ataque4 = false;
+						actip2 = false;
+						tiempoa4 = 0;
+						iespecial = false;
 						parado = false;
 						corriendo = false;
 						caido = false;
@@ -378,6 +381,7 @@ public class enemy : MonoBehaviour {
 					{
 						anim.CrossFade("Bergamo.qc_skeleton|combo_1");
 						psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x+2, transform.position.y, -10.33f), sespada.transform.rotation);	
+						bsespada = true;
 						ataque4 = true;
 						iespecial = true;
 						slah = false;

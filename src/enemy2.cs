@@ -187,8 +187,8 @@ public Animation anim;
 					controlador3.pespecial = false;
 				}
 				// Set by a blast hit. For one second the opponent is pushed right, up to x = 43,
-				// then gets a 50% chance of a counter power attack. That counter does not check
-				// poder > 50, so power can go negative here.
+				// then gets a 50% chance of a counter power attack. Like the power attack, that
+				// counter needs poder > 50.
 				if(bmover==true)
                 {
 					tiempomover += 1 * Time.deltaTime;
@@ -201,7 +201,7 @@ public Animation anim;
 						) 
 					{ 
 						accion = Random.value;
-						if(accion < 0.5)
+						if(accion < 0.5 && poder > 50)
                         {
 							anim.CrossFade("Jiren.qc_skeleton|left_medium_attack1");
 							pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2.0f, transform.position.y, -10.0f), sespada.transform.rotation);
@@ -227,6 +227,9 @@ public Animation anim;
 						ataque2 = false;
 						ataque3 = false;
 						ataque4 = false;
+						actip2 = false;
+						tiempoa4 = 0;
+						iespecial = false;
 						parado = false;
 						corriendo = false;
 						caido = false;
@@ -335,6 +338,7 @@ public Animation anim;
 					{
 						anim.CrossFade("Jiren.qc_skeleton|combo_1");
 						psespada = Instantiate(sespada, new Vector3(transform.position.x+2.0f, transform.position.y, -10.33f), sespada.transform.rotation);
+						bsespada = true;
 						ataque4 = true;
 						iespecial = true;
 						slah = false;

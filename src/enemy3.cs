@@ -299,9 +299,9 @@ public class enemy3 : MonoBehaviour
                     {
 
                         accion = Random.value;
-                        // Half the time the recoil ends in a power attack. It spends 50 power here
-                        // with no check that enough power is left.
-                        if (accion < 0.5)
+                        // Half the time the recoil ends in a power attack. It spends 50 power here,
+                        // so it needs more than that.
+                        if (accion < 0.5 && poder > 50)
                         {
                             anim.CrossFade("majinbuu.qc_skeleton|left_medium_attack1");
 
@@ -344,6 +344,9 @@ public class enemy3 : MonoBehaviour
                         ataque2 = false;
                         ataque3 = false;
                         ataque4 = false;
+                        actip2 = false;
+                        tiempoa4 = 0;
+                        iespecial = false;
                         parado = false;
                         corriendo = false;
                         caido = false;
@@ -555,6 +558,7 @@ public class enemy3 : MonoBehaviour
 
                         anim.CrossFade("majinbuu.qc_skeleton|combo_1");
                         psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation);
+                        bsespada = true;
 
 
 

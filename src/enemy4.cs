@@ -267,7 +267,7 @@ public class enemy4 : MonoBehaviour {
 					if(tiempomover > 1f)
 					{
 						accion = Random.value;
-						if(accion <0.5)
+						if(accion <0.5 && poder > 50f)
 						{
 							anim.CrossFade ("ecx.broly.ssj4.qc_skeleton|left_medium_attack1");
 							pspatada = (GameObject) Instantiate (spatada, new Vector3 (transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);	
@@ -295,6 +295,9 @@ public class enemy4 : MonoBehaviour {
 						ataque2 = false;
 						ataque3 = false;
 						ataque4 = false;
+						actip2 = false;
+						tiempoa4 = 0f;
+						iespecial = false;
 						parado = false;
 						corriendo = false;
 						caido = false;
@@ -459,6 +462,7 @@ public class enemy4 : MonoBehaviour {
 					{
 						anim.CrossFade ("ecx.broly.ssj4.qc_skeleton|combo_1");	
 						psespada = (GameObject) Instantiate (sespada, new Vector3 (transform.position.x + 2f, transform.position.y, -10.33f), sespada.transform.rotation);	
+						bsespada = true;
 						ataque4=true;
 						iespecial = true;
 						slah = false;

@@ -185,7 +185,7 @@ public class enemy5 : MonoBehaviour
                     if (tiempomover > 1)
                     {
                         accion = Random.value;
-                        if (accion < 0.5)
+                        if (accion < 0.5 && poder > 50)
                         {
                             anim.CrossFade("ecx.baby.vegeta4.qc_skeleton|left_medium_attack1");
                             pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);
@@ -194,8 +194,7 @@ public class enemy5 : MonoBehaviour
                             ataque2 = true;
                             slah = false;
                             bpspatada = true;
-                            // Unlike the random attack below, this counter does not check poder >
-                            // 50, so energy can go below zero here.
+                            // Like the random attack below, this counter needs poder > 50.
                             poder -= 50;
                             barravida2.vida9 += 50;
                         }
@@ -213,6 +212,9 @@ public class enemy5 : MonoBehaviour
                         ataque2 = false;
                         ataque3 = false;
                         ataque4 = false;
+                        actip2 = false;
+                        tiempoa4 = 0;
+                        iespecial = false;
                         parado = false;
                         corriendo = false;
                         caido = false;
@@ -360,6 +362,7 @@ public class enemy5 : MonoBehaviour
                     {
                         anim.CrossFade("ecx.baby.vegeta4.qc_skeleton|combo_1");
                         psespada = Instantiate(sespada, new Vector3(transform.position.x + 2f, transform.position.y, -10.33f), sespada.transform.rotation);
+                        bsespada = true;
                         ataque4 = true;
                         iespecial = true;
                         slah = false;

@@ -210,7 +210,7 @@ public class enemy6 : MonoBehaviour {
 					if(tiempomover>1)
 					{
 						accion = Random.value;
-						if(accion<0.5f)
+						if(accion<0.5f&&poder>50)
 						{
 							anim.CrossFade ("ecx.beerus.qc_skeleton|left_medium_attack1");
 							pspatada = (GameObject)Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
@@ -230,7 +230,7 @@ public class enemy6 : MonoBehaviour {
 				{
 					if(caido==false)
 					{
-					ataque=false;ataque2=false;ataque3=false;ataque4=false;parado=false;corriendo=false;caido=false;
+					ataque=false;ataque2=false;ataque3=false;ataque4=false;actip2=false;tiempoa4=0;iespecial=false;parado=false;corriendo=false;caido=false;
 					anim.CrossFade ("ecx.beerus.qc_skeleton|left_strong_attack1_hit");
 					golpeado=true;
 					vida-=10;
@@ -369,6 +369,7 @@ public class enemy6 : MonoBehaviour {
 					{
 							anim.CrossFade ("ecx.beerus.qc_skeleton|combo_1");
 							psespada = (GameObject)Instantiate (sespada, new Vector3 (transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation);
+							bsespada=true;
 							ataque4=true;
 							// While iespecial is set, right hand, ball and beam hits are ignored.
 							iespecial=true;
@@ -623,7 +624,7 @@ public class enemy6 : MonoBehaviour {
 			{
 				bmover=true;
 			}
-			anim.CrossFade ("frieza5.qc_skeleton|back_flip");
+			anim.CrossFade ("ecx.beerus.qc_skeleton|back_flip");
 			caido=true;
 			if(game.sayayin==1)
 			{

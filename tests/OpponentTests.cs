@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using Xunit;
 
 public class OpponentTests : GameTest
@@ -68,6 +69,23 @@ public class OpponentTests : GameTest
         Until(() => host.scene != 2, 200);
         Assert.Equal(next, game.enemigo);
         Assert.Equal(nextMenu, host.scene);
+    }
+
+    [Theory]
+    [InlineData(5, "enemy")]
+    [InlineData(6, "enemy2")]
+    [InlineData(8, "enemy3")]
+    [InlineData(4, "enemy4")]
+    [InlineData(7, "enemy5")]
+    [InlineData(9, "enemy6")]
+    public void A_kick_during_the_special_ends_it(int menu, string opponent)
+    {
+        Match(menu);
+        FieldInfo special = typeof(game).Assembly.GetType(opponent).GetField("iespecial");
+        Until(() => (bool)special.GetValue(null));
+        Run("hit Bip01 R Foot_end " + opponent);
+        Assert.False((bool)special.GetValue(null));
+        Assert.Equal(10f, barravida2.vida2);
     }
 
     [Fact]
