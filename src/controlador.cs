@@ -150,7 +150,7 @@ public class controlador : MonoBehaviour {
 				if(slah2){
 					tiempogolpe2=tiempogolpe2+1*Time.deltaTime;
 					if(tiempogolpe2>0.2f && sl2==false){
-						psla2=(GameObject)Instantiate(sla2,new Vector3(transform.position.x,transform.position.y+2,-10),sla.transform.rotation);
+						psla2=Instantiate(sla2,new Vector3(transform.position.x,transform.position.y+2,-10),sla.transform.rotation);
 						sl2=true;
 					}
 					if(tiempogolpe2>1f){
@@ -162,7 +162,7 @@ public class controlador : MonoBehaviour {
 				if(slah){
 					tiempogolpe=tiempogolpe+1*Time.deltaTime;
 					if(tiempogolpe>0.2f && sl==false){
-						psla=(GameObject)Instantiate(sla,new Vector3(transform.position.x+0.5f,transform.position.y+1,-10.5f),sla.transform.rotation);
+						psla=Instantiate(sla,new Vector3(transform.position.x+0.5f,transform.position.y+1,-10.5f),sla.transform.rotation);
 						sl=true;
 					}
 					if(tiempogolpe>1f){
@@ -234,7 +234,7 @@ public class controlador : MonoBehaviour {
 				if(caido){
 					tiempocaido=tiempocaido+1*Time.deltaTime;
 					if(tiempocaido>1.2f && sncaido==false){
-						pcaido=(GameObject)Instantiate(scaido,new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
+						pcaido=Instantiate(scaido,new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
 						sncaido=true;
 					}
 					if(tiempocaido>1.7f){
@@ -268,7 +268,7 @@ public class controlador : MonoBehaviour {
 				if(ataque2){
 					tiempoa2=tiempoa2+1*Time.deltaTime;
 					if(tiempoa2>0.5f && poderlanzado==false){
-						pspoder=(GameObject)Instantiate(spoder,new Vector3(transform.position.x+1,transform.position.y+0.5f,-10),spoder.transform.rotation);
+						pspoder=Instantiate(spoder,new Vector3(transform.position.x+1,transform.position.y+0.5f,-10),spoder.transform.rotation);
 						bpspatada=true;
 						game.poder=game.poder-50;
 						barravida2.vida3=barravida2.vida3-50;
@@ -286,7 +286,7 @@ public class controlador : MonoBehaviour {
 				if(ataque3){
 					tiempoa3=tiempoa3+1*Time.deltaTime;
 					if(tiempoa3>0.1f && ps2==false){
-						pspoder2=(GameObject)Instantiate(spoder2,new Vector3(transform.position.x+1,transform.position.y+0.2f,-10),spoder2.transform.rotation);
+						pspoder2=Instantiate(spoder2,new Vector3(transform.position.x+1,transform.position.y+0.2f,-10),spoder2.transform.rotation);
 						ps2=true;
 					}
 					if(tiempoa3>1.4f && ps3==false){
@@ -348,7 +348,7 @@ public class controlador : MonoBehaviour {
 					game.ki=(game.ki+1);
 					if(ki==false){
 						ki=true;
-						pecubriendo=(GameObject)Instantiate(ecubriendo,new Vector3(transform.position.x,transform.position.y-2,-10),ecubriendo.transform.rotation);
+						pecubriendo=Instantiate(ecubriendo,new Vector3(transform.position.x,transform.position.y-2,-10),ecubriendo.transform.rotation);
 					}
 					if(game.poder<256){
 						game.poder=game.poder+1;
@@ -392,7 +392,7 @@ public class controlador : MonoBehaviour {
 					ataque4=true;
 					game.mensaje=string.Empty;
 					golpe=2;
-					psespada=(GameObject)Instantiate(sespada,new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
+					psespada=Instantiate(sespada,new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
 					bsespada=true;
 				}
 				// Energy goes down only after 0.5 s, inside the ataque2 timer, not when the button
@@ -400,10 +400,10 @@ public class controlador : MonoBehaviour {
 				if(mButtonF.isDown){
 					if(ataque==false && ataque2==false && ataque3==false && ataque4==false && golpeado==false && caido==false && game.poder>50){
 						anim.CrossFade("goku.qc_skeleton|ref_control_genericbeam");
-						pspoder3=(GameObject)Instantiate(spoder3,new Vector3(transform.position.x,transform.position.y+0.2f,-10),spoder.transform.rotation);
+						pspoder3=Instantiate(spoder3,new Vector3(transform.position.x,transform.position.y+0.2f,-10),spoder.transform.rotation);
 						ataque2=true;
 						golpe=4;
-						psespada=(GameObject)Instantiate(sespada,new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
+						psespada=Instantiate(sespada,new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
 						bsespada=true;
 						game.mensaje=string.Empty;
 					}
@@ -459,7 +459,7 @@ public class controlador : MonoBehaviour {
 			caido = false;
 			anim.CrossFade("goku.qc_skeleton|combo_1_hit");
 			golpeado = true;
-			pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+			pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 			if(game.enemigo==1){
 				game.vida=game.vida-5;
 				barravida2.vida=barravida2.vida-5;
@@ -497,7 +497,7 @@ public class controlador : MonoBehaviour {
 			caido = false;
 			anim.CrossFade("goku.qc_skeleton|combo_1_hit");
 			golpeado = true;
-			pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+			pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 			if(game.enemigo==1){
 				game.vida=game.vida-5;
 				barravida2.vida=barravida2.vida-5;
@@ -537,7 +537,7 @@ public class controlador : MonoBehaviour {
 			caido = false;
 			anim.CrossFade("goku.qc_skeleton|combo_1_hit");
 			golpeado = true;
-			pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+			pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 			if(game.enemigo==1){
 				game.vida=game.vida-5;
 				barravida2.vida=barravida2.vida-5;

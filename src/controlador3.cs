@@ -231,7 +231,7 @@ public class controlador3 : MonoBehaviour
 				tiempogolpe2 = tiempogolpe2 +  1 * Time.deltaTime;//EFECTO Y TIEMPO DE DURACION 
 				if(tiempogolpe2 >0.2f && sl2 == false)
 				{
-					psla2 = (GameObject) Instantiate(sla2, new Vector3(transform.position.x,transform.position.y+2,-10),sla.transform.rotation);
+					psla2 = Instantiate(sla2, new Vector3(transform.position.x,transform.position.y+2,-10),sla.transform.rotation);
 					sl2 = true;//PREFAB PARA GOLPES DIFERENTES 
 				}
 				if(tiempogolpe2 > 1)
@@ -246,7 +246,7 @@ public class controlador3 : MonoBehaviour
 				tiempogolpe = tiempogolpe +  1 * Time.deltaTime;//EFECTOS DE PARTICULASE Y SU TIEMPO DE DURACION 
 				if(tiempogolpe >0.2f && sl == false)
 				{
-					psla = (GameObject) Instantiate(sla, new Vector3(transform.position.x+0.5f,transform.position.y+1,-10.5f),sla.transform.rotation);
+					psla = Instantiate(sla, new Vector3(transform.position.x+0.5f,transform.position.y+1,-10.5f),sla.transform.rotation);
 					sl = true;
 				}
 				if(tiempogolpe > 1)
@@ -333,7 +333,7 @@ public class controlador3 : MonoBehaviour
 				// destroyed at 1.7 seconds when the fall ends.
 				if(tiempocaido > 1.2f && sncaido == false)
 				{
-					pcaido = (GameObject) Instantiate(scaido, new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
+					pcaido = Instantiate(scaido, new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
 					sncaido = true;
 				}
 				if(tiempocaido > 1.7f)
@@ -370,7 +370,7 @@ public class controlador3 : MonoBehaviour
 				// fire.
 				if(tiempoa2 > 0.5f && poderlanzado == false)
 				{
-					pspoder = (GameObject) Instantiate(spoder, new Vector3(transform.position.x+1,transform.position.y+0.5f,-10),spoder.transform.rotation);
+					pspoder = Instantiate(spoder, new Vector3(transform.position.x+1,transform.position.y+0.5f,-10),spoder.transform.rotation);
 					// Reuses the kick cleanup flag, so after the shared one-second timer the kick
 					// handle pspatada is destroyed.
 					bpspatada = true;
@@ -394,7 +394,7 @@ public class controlador3 : MonoBehaviour
 				// is reset at 2.1 s.
 				if(tiempoa3 > 0.1f && ps2 == false)
 				{
-					pspoder2 = (GameObject) Instantiate(spoder2, new Vector3(transform.position.x+2.5f,transform.position.y+0.2f,-10),spoder3.transform.rotation);
+					pspoder2 = Instantiate(spoder2, new Vector3(transform.position.x+2.5f,transform.position.y+0.2f,-10),spoder3.transform.rotation);
 					ps2 = true;
 				}
 				if(tiempoa3 > 1.4f && ps3 == false)//EFECTO DUMMY DE KAMEKAME INSTANCIADO EN SU SITIO PARA PARECER REAL 
@@ -480,7 +480,7 @@ public class controlador3 : MonoBehaviour
 				if(ki == false)
 				{
 					ki = true;
-					pecubriendo = (GameObject) Instantiate(ecubriendo, new Vector3(transform.position.x,transform.position.y-2,-10),ecubriendo.transform.rotation);
+					pecubriendo = Instantiate(ecubriendo, new Vector3(transform.position.x,transform.position.y-2,-10),ecubriendo.transform.rotation);
 				}
 				// Charging adds 1 energy per frame while held, up to 256, the same cap Start sets;
 				// the bar value vida3 follows in step.
@@ -509,7 +509,7 @@ public class controlador3 : MonoBehaviour
 					anim["ssj2goku.qc_skeleton|ref_charge_kamehameha"].speed = 6;//AJUSTE DE VELOCIDAD EN EL KAMEKAME 
 					anim.CrossFade("ssj2goku.qc_skeleton|ref_charge_kamehameha");//LLAMADA DE METODO 
 					game.mensaje = string.Empty;//CADENA VACIA EN MENSAJES 
-					pspatada = (GameObject) Instantiate(spuño, new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
+					pspatada = Instantiate(spuño, new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
 					bpspatada = true;
 					ataque3  =true;
 				}
@@ -526,7 +526,7 @@ public class controlador3 : MonoBehaviour
 				ataque4  = true;
 				game.mensaje = string.Empty;
 				golpe = 2;
-				psespada = (GameObject) Instantiate(sespada, new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
+				psespada = Instantiate(sespada, new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
 				bsespada = true;
 			}
 			if(mButtonF.isDown)
@@ -534,10 +534,10 @@ public class controlador3 : MonoBehaviour
 				if(ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false && game.poder > 50)//EVALUACION DE BOTONES Y LLAMADO DE ESTADOS 
 				{
 					anim.CrossFade("wze.Goku-Fukkatsu.FDSS.qc_skeleton|ref_control_genericbeam");
-					pspoder3 = (GameObject) Instantiate(spoder3, new Vector3(transform.position.x,transform.position.y+0.2f,-10),spoder.transform.rotation);
+					pspoder3 = Instantiate(spoder3, new Vector3(transform.position.x,transform.position.y+0.2f,-10),spoder.transform.rotation);
 					ataque2 = true;
 					golpe = 4;
-					psespada = (GameObject) Instantiate(sespada, new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
+					psespada = Instantiate(sespada, new Vector3(transform.position.x+2,transform.position.y,-10),sespada.transform.rotation);
 					bsespada = true;
 					game.mensaje = string.Empty;
 				}
@@ -587,7 +587,7 @@ public class controlador3 : MonoBehaviour
 			caido = false;
 			anim.CrossFade("wze.Goku-Fukkatsu.FDSS.qc_skeleton|combo_1_hit");
 			golpeado = true;
-			pSangrepokita = (GameObject) Instantiate(Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10),Sangrepokita.transform.rotation);
+			pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10),Sangrepokita.transform.rotation);
 			if(game.enemigo == 1)
 			{
 				game.vida-=5;
@@ -632,7 +632,7 @@ public class controlador3 : MonoBehaviour
 			caido = false;
 			anim.CrossFade("wze.Goku-Fukkatsu.FDSS.qc_skeleton|combo_1_hit");
 			golpeado = true;
-			pSangrepokita = (GameObject) Instantiate(Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10),Sangrepokita.transform.rotation);
+			pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10),Sangrepokita.transform.rotation);
 			if(game.enemigo == 1)
 			{
 				game.vida-=5;
@@ -678,7 +678,7 @@ public class controlador3 : MonoBehaviour
 			caido = false;
 			anim.CrossFade("wze.Goku-Fukkatsu.FDSS.qc_skeleton|combo_1_hit");
 			golpeado = true;
-			pSangrepokita = (GameObject) Instantiate(Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10),Sangrepokita.transform.rotation);
+			pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10),Sangrepokita.transform.rotation);
 			if(game.enemigo == 1)
 			{
 				game.vida-=5;

@@ -189,7 +189,7 @@ public class enemy : MonoBehaviour {
 					barravida2.vida2 += 50;
 					anim.CrossFade("Bergamo.qc_skeleton|back_flip");
 					caido = true;
-					pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y+1, 11.33f), Sangrepokita.transform.rotation);
+					pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y+1, 11.33f), Sangrepokita.transform.rotation);
 
 					controlador.pespecial = false;
 					controlador2.pespecial = false;
@@ -209,8 +209,8 @@ public class enemy : MonoBehaviour {
 						if(accion < 0.5 && poder > 50)
 						{
 							anim.CrossFade("Bergamo.qc_skeleton|left_medium_attack1");
-							pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x-2, transform.position.y, -10f), sespada.transform.rotation);	
-							pspoder = (GameObject)Instantiate(spoder, new Vector3(transform.position.x-1, transform.position.y+1.4f, -10f), spoder.transform.rotation);	
+							pspatada = Instantiate(spatada, new Vector3(transform.position.x-2, transform.position.y, -10f), sespada.transform.rotation);	
+							pspoder = Instantiate(spoder, new Vector3(transform.position.x-1, transform.position.y+1.4f, -10f), spoder.transform.rotation);	
 							dpoder = true;
 							ataque2 = true;
 							slah = false;
@@ -242,7 +242,7 @@ public class enemy : MonoBehaviour {
 						golpeado = true;
 						vida = vida - 10f;	
 						barravida2.vida2 += 10;
-						pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y+1, -10f), Sangrepokita.transform.rotation);
+						pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y+1, -10f), Sangrepokita.transform.rotation);
 					}
 					golpeextra = false;
 				}
@@ -304,7 +304,7 @@ public class enemy : MonoBehaviour {
 					{
 						if(!caido && !golpeado)
 						{
-							psla = (GameObject)Instantiate(sla, new Vector3(transform.position.x, transform.position.y+1, -10f), sla.transform.rotation);
+							psla = Instantiate(sla, new Vector3(transform.position.x, transform.position.y+1, -10f), sla.transform.rotation);
 
 						}
 						tiempogolpe = 0;
@@ -358,15 +358,15 @@ public class enemy : MonoBehaviour {
 					{
 						anim.CrossFade("Bergamo.qc_skeleton|ref_autopunch");
 						ataque = true;
-						pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x-2, transform.position.y, -10f), sespada.transform.rotation);	
+						pspatada = Instantiate(spatada, new Vector3(transform.position.x-2, transform.position.y, -10f), sespada.transform.rotation);	
 						bpspatada = true;
 						slah = false;
 					}
 					if(accion > 0.2f && accion < 0.3f && poder > 50 )
 					{
 						anim.CrossFade("Bergamo.qc_skeleton|left_medium_attack1");
-						pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x-2, transform.position.y, -10f), sespada.transform.rotation);	
-						pspoder = (GameObject)Instantiate(spoder, new Vector3(transform.position.x-1, transform.position.y+1.4f, -10f), spoder.transform.rotation);	
+						pspatada = Instantiate(spatada, new Vector3(transform.position.x-2, transform.position.y, -10f), sespada.transform.rotation);	
+						pspoder = Instantiate(spoder, new Vector3(transform.position.x-1, transform.position.y+1.4f, -10f), spoder.transform.rotation);	
 						dpoder = true;
 						ataque2 = true;
 						slah = false;
@@ -380,7 +380,7 @@ public class enemy : MonoBehaviour {
 					if(accion > 0.3f && accion < 0.5f && !caido && controlador.iespecial == false && poder > 150 && pespecial == false && controlador2.iespecial == false)
 					{
 						anim.CrossFade("Bergamo.qc_skeleton|combo_1");
-						psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x+2, transform.position.y, -10.33f), sespada.transform.rotation);	
+						psespada = Instantiate(sespada, new Vector3(transform.position.x+2, transform.position.y, -10.33f), sespada.transform.rotation);	
 						bsespada = true;
 						ataque4 = true;
 						iespecial = true;
@@ -390,7 +390,7 @@ public class enemy : MonoBehaviour {
 					{
 						anim.CrossFade("Bergamo.qc_skeleton|blow_kick_front");
 						ataque3 = true;
-						pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x-2, transform.position.y, -10f), sespada.transform.rotation);
+						pspatada = Instantiate(spatada, new Vector3(transform.position.x-2, transform.position.y, -10f), sespada.transform.rotation);
 						bpspatada = true;
 						if(!slah)
 							slah = true;
@@ -436,7 +436,7 @@ public class enemy : MonoBehaviour {
 					tiempoa4 = tiempoa4 + 1 * Time.deltaTime;
 					if(tiempoa4 > 1 && actip2 == false && golpeado == false && caido == false)
 					{
-						pspoder2 = (GameObject)Instantiate(spoder2, new Vector3(transform.position.x-1.8f, transform.position.y-1f, -10f), spoder.transform.rotation);	
+						pspoder2 = Instantiate(spoder2, new Vector3(transform.position.x-1.8f, transform.position.y-1f, -10f), spoder.transform.rotation);	
 						pespecial = true;
 						actip2 = true;
 						// Energy spent here is mirrored into barravida2.vida9, so the bar counts
@@ -538,7 +538,7 @@ public class enemy : MonoBehaviour {
 					caido = false;
 					anim.CrossFade("Bergamo.qc_skeleton|left_strong_attack1_hit");
 					golpeado = true;
-					pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y+1, -10f), Sangrepokita.transform.rotation);
+					pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y+1, -10f), Sangrepokita.transform.rotation);
 					if(game.sayayin == 1)
 					{
 						vida = vida - 2f;
@@ -557,7 +557,7 @@ public class enemy : MonoBehaviour {
 				}
 				else if(poder > 5 && !cubrido)
 				{
-					pcubriendo = (GameObject)Instantiate (ecubriendo, new Vector3 (transform.position.x, transform.position.y+2.5f, -10f), transform.rotation);
+					pcubriendo = Instantiate (ecubriendo, new Vector3 (transform.position.x, transform.position.y+2.5f, -10f), transform.rotation);
 					cubrido = true;
 					poder = poder - 5;
 					barravida2.vida9 += 5;
@@ -572,7 +572,7 @@ public class enemy : MonoBehaviour {
 					caido = false;
 					anim.CrossFade("Bergamo.qc_skeleton|left_strong_attack1_hit");
 					golpeado = true;
-					pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y+1, -10f), Sangrepokita.transform.rotation);
+					pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y+1, -10f), Sangrepokita.transform.rotation);
 
 					if(game.sayayin == 1)
 					{
@@ -611,7 +611,7 @@ public class enemy : MonoBehaviour {
 					golpeado = false;
 					anim.CrossFade("Bergamo.qc_skeleton|left_strong_attack1_hit");
 					golpeado = true;
-					pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y+1, -10f), Sangrepokita.transform.rotation);
+					pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y+1, -10f), Sangrepokita.transform.rotation);
 					if(game.sayayin == 1)
 					{
 						vida = vida - 2f;
@@ -630,7 +630,7 @@ public class enemy : MonoBehaviour {
 				}
 				else if(poder > 5 && !cubrido)
 				{
-					pcubriendo = (GameObject)Instantiate (ecubriendo, new Vector3 (transform.position.x, transform.position.y+2.5f, -10f), transform.rotation);
+					pcubriendo = Instantiate (ecubriendo, new Vector3 (transform.position.x, transform.position.y+2.5f, -10f), transform.rotation);
 					cubrido = true;
 					poder = poder - 5;
 					barravida2.vida9 += 5;
@@ -645,7 +645,7 @@ public class enemy : MonoBehaviour {
 					caido = false;
 					anim.CrossFade("Bergamo.qc_skeleton|left_strong_attack1_hit");
 					golpeado = true;
-					pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y+1, -10f), Sangrepokita.transform.rotation);
+					pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y+1, -10f), Sangrepokita.transform.rotation);
 
 					if(game.sayayin == 1)
 					{

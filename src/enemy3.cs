@@ -276,7 +276,7 @@ public class enemy3 : MonoBehaviour
                     // second timer runs out.
                     caido = true;
 
-                    pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1.0f, 11.33f), Sangrepokita.transform.rotation);
+                    pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1.0f, 11.33f), Sangrepokita.transform.rotation);
                     
 
 
@@ -306,8 +306,8 @@ public class enemy3 : MonoBehaviour
                             anim.CrossFade("majinbuu.qc_skeleton|left_medium_attack1");
 
 
-                            pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
-                            pspoder = (GameObject)Instantiate(spoder, new Vector3(transform.position.x - 1, transform.position.y + 0.2f, -10), spoder.transform.rotation);
+                            pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
+                            pspoder = Instantiate(spoder, new Vector3(transform.position.x - 1, transform.position.y + 0.2f, -10), spoder.transform.rotation);
                             dpoder = true;
 
                             ataque2 = true;
@@ -359,7 +359,7 @@ public class enemy3 : MonoBehaviour
 
                         barravida2.vida2 = (int)barravida2.vida2 + 10;
 
-                        pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+                        pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 
                     }
                     golpeextra = false;
@@ -455,7 +455,7 @@ public class enemy3 : MonoBehaviour
                     {
                         if (!caido && !golpeado)
                         {
-                            psla = (GameObject)Instantiate(sla, new Vector3(transform.position.x, transform.position.y + 1, -10), sla.transform.rotation);
+                            psla = Instantiate(sla, new Vector3(transform.position.x, transform.position.y + 1, -10), sla.transform.rotation);
 
                         }
                         tiempogolpe = 0;
@@ -522,7 +522,7 @@ public class enemy3 : MonoBehaviour
                         ataque = true;
 
 
-                        pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
+                        pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
                         bpspatada = true;
 
                         slah = false;
@@ -535,8 +535,8 @@ public class enemy3 : MonoBehaviour
                         anim.CrossFade("majinbuu.qc_skeleton|left_medium_attack1");
 
 
-                        pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
-                        pspoder = (GameObject)Instantiate(spoder, new Vector3(transform.position.x - 1, transform.position.y + 0.2f, -10), spoder.transform.rotation);
+                        pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
+                        pspoder = Instantiate(spoder, new Vector3(transform.position.x - 1, transform.position.y + 0.2f, -10), spoder.transform.rotation);
                         dpoder = true;
 
                         ataque2 = true;
@@ -557,7 +557,7 @@ public class enemy3 : MonoBehaviour
                     {
 
                         anim.CrossFade("majinbuu.qc_skeleton|combo_1");
-                        psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation);
+                        psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation);
                         bsespada = true;
 
 
@@ -575,7 +575,7 @@ public class enemy3 : MonoBehaviour
 
                         anim.CrossFade("majinbuu.qc_skeleton|blow_kick_front");
                         ataque3 = true;
-                        pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
+                        pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
                         bpspatada = true;
                         // The kick queues the delayed energy effect handled by the slah block.
                         if (!slah)
@@ -630,7 +630,7 @@ public class enemy3 : MonoBehaviour
                     {
 
 
-                        pspoder2 = (GameObject)Instantiate(spoder2, new Vector3(transform.position.x - 1.8f, transform.position.y - 1, -10), spoder.transform.rotation);
+                        pspoder2 = Instantiate(spoder2, new Vector3(transform.position.x - 1.8f, transform.position.y - 1, -10), spoder.transform.rotation);
 
                         pespecial = true;
                         actip2 = true;
@@ -745,7 +745,7 @@ public class enemy3 : MonoBehaviour
                 anim.CrossFade("majinbuu.qc_skeleton|left_strong_attack1_hit");
                 golpeado = true;
 
-                pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+                pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
                 
                 // Damage grows with the student's game.sayayin level: 2, 4 or 8 life. Other levels
                 // deal none.
@@ -772,7 +772,7 @@ public class enemy3 : MonoBehaviour
             {
                 if (poder > 5 && !cubrido)
                 {
-                    pcubriendo = (GameObject)Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y + 2.5f, -10), transform.rotation);
+                    pcubriendo = Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y + 2.5f, -10), transform.rotation);
                     cubrido = true;
                     // A block costs 5 power, recorded on the spent-power bar like any other spend.
                     poder = poder - 5;
@@ -794,7 +794,7 @@ public class enemy3 : MonoBehaviour
                     anim.CrossFade("majinbuu.qc_skeleton|left_strong_attack1_hit");
                     golpeado = true;
 
-                    pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+                    pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
                     if (game.sayayin == 1)
                     {
                         vida = vida - 2;
@@ -839,7 +839,7 @@ public class enemy3 : MonoBehaviour
                 golpeado = true;
 
 
-                pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+                pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 
                 if (game.sayayin == 1)
                 {
@@ -866,7 +866,7 @@ public class enemy3 : MonoBehaviour
             {
                 if (poder > 5 && !cubrido)
                 {
-                    pcubriendo = (GameObject)Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y + 2.5f, -10), transform.rotation);
+                    pcubriendo = Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y + 2.5f, -10), transform.rotation);
                     cubrido = true;
                     poder = poder - 5;
 
@@ -886,7 +886,7 @@ public class enemy3 : MonoBehaviour
                     anim.CrossFade("majinbuu.qc_skeleton|left_strong_attack1_hit");
                     golpeado = true;
 
-                    pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+                    pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 
                     if (game.sayayin == 1)
                     {

@@ -246,7 +246,7 @@ public class enemy4 : MonoBehaviour {
 					barravida2.vida2 += 50;
 					anim.CrossFade ("ecx.broly.ssj4.qc_skeleton|back_flip");
 					caido = true;
-					pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1f, 11.33f), Sangrepokita.transform.rotation);
+					pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1f, 11.33f), Sangrepokita.transform.rotation);
 					controlador.pespecial = false;
 					controlador2.pespecial = false;
 					controlador3.pespecial = false;
@@ -270,8 +270,8 @@ public class enemy4 : MonoBehaviour {
 						if(accion <0.5 && poder > 50f)
 						{
 							anim.CrossFade ("ecx.broly.ssj4.qc_skeleton|left_medium_attack1");
-							pspatada = (GameObject) Instantiate (spatada, new Vector3 (transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);	
-							pspoder = (GameObject) Instantiate (spoder, new Vector3 (transform.position.x - 1f, transform.position.y + 0.2f, -10f), spoder.transform.rotation);
+							pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);	
+							pspoder = Instantiate (spoder, new Vector3 (transform.position.x - 1f, transform.position.y + 0.2f, -10f), spoder.transform.rotation);
 							dpoder = true;
 							ataque2 = true;
 							slah = false;
@@ -305,7 +305,7 @@ public class enemy4 : MonoBehaviour {
 						golpeado = true;
 						vida = vida - 10f;
 						barravida2.vida2 += 10;
-						pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+						pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
 					}
 					golpeextra = false;
 				}
@@ -376,7 +376,7 @@ public class enemy4 : MonoBehaviour {
 					{
 						if(caido == false && golpeado == false)
 						{
-							psla = (GameObject) Instantiate (sla, new Vector3 (transform.position.x, transform.position.y + 1f, -10f), sla.transform.rotation);
+							psla = Instantiate (sla, new Vector3 (transform.position.x, transform.position.y + 1f, -10f), sla.transform.rotation);
 						}
 						tiempogolpe = 0f;
 						slah = false;
@@ -434,7 +434,7 @@ public class enemy4 : MonoBehaviour {
 					{
 						anim.CrossFade ("ecx.broly.ssj4.qc_skeleton|ref_autopunch");
 						ataque = true;
-						pspatada = (GameObject) Instantiate (spatada, new Vector3 (transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);	
+						pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);	
 						bpspatada = true;
 						slah = false;
 					}
@@ -444,8 +444,8 @@ public class enemy4 : MonoBehaviour {
 					if(accion >0.2f && accion < 0.3f && poder > 50f)
 					{
 						anim.CrossFade ("ecx.broly.ssj4.qc_skeleton|left_medium_attack1");
-						pspatada = (GameObject) Instantiate (spatada, new Vector3 (transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);	
-						pspoder = (GameObject) Instantiate (spoder, new Vector3 (transform.position.x - 1f, transform.position.y + 0.2f, -10f), spoder.transform.rotation);
+						pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);	
+						pspoder = Instantiate (spoder, new Vector3 (transform.position.x - 1f, transform.position.y + 0.2f, -10f), spoder.transform.rotation);
 						dpoder = true;
 						ataque2 = true;
 						slah = false;
@@ -461,7 +461,7 @@ public class enemy4 : MonoBehaviour {
 					if(accion >0.3f && accion < 0.5f && caido == false && controlador.iespecial==false && poder > 150f && pespecial == false && controlador2.iespecial==false)
 					{
 						anim.CrossFade ("ecx.broly.ssj4.qc_skeleton|combo_1");	
-						psespada = (GameObject) Instantiate (sespada, new Vector3 (transform.position.x + 2f, transform.position.y, -10.33f), sespada.transform.rotation);	
+						psespada = Instantiate (sespada, new Vector3 (transform.position.x + 2f, transform.position.y, -10.33f), sespada.transform.rotation);	
 						bsespada = true;
 						ataque4=true;
 						iespecial = true;
@@ -472,7 +472,7 @@ public class enemy4 : MonoBehaviour {
 					{
 						anim.CrossFade ("ecx.broly.ssj4.qc_skeleton|blow_kick_front");
 						ataque3 = true;
-						pspatada = (GameObject) Instantiate (spatada, new Vector3 (transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);					
+						pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);					
 						bpspatada = true;
 						if (slah == false) {
 							slah = true;
@@ -519,7 +519,7 @@ public class enemy4 : MonoBehaviour {
 					tiempoa4 += 1 * Time.deltaTime;
 					if(tiempoa4 > 1f && actip2 == false && golpeado == false && caido == false)
 					{
-						pspoder2 = (GameObject) Instantiate (spoder2, new Vector3 (transform.position.x - 1.8f, transform.position.y-1f, -10f), spoder.transform.rotation);	
+						pspoder2 = Instantiate (spoder2, new Vector3 (transform.position.x - 1.8f, transform.position.y-1f, -10f), spoder.transform.rotation);	
 						pespecial=true;
 						actip2 = true;
 						poder -= 150f;
@@ -601,7 +601,7 @@ public class enemy4 : MonoBehaviour {
 					caido = false;
 					anim.CrossFade ("ecx.broly.ssj4.qc_skeleton|left_strong_attack1_hit");
 					golpeado = true;
-					pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+					pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
 					// Damage doubles with each player transformation level: 2, 4, 8. A sayayin
 					// value outside 1 to 3 deals no damage.
 					if (game.sayayin == 1) {
@@ -618,7 +618,7 @@ public class enemy4 : MonoBehaviour {
 					}
 					
 				} else if (poder > 5f && cubrido == false) {
-					pcubriendo = (GameObject)Instantiate (ecubriendo, new Vector3 (transform.position.x, transform.position.y + 2.5f, -10f), transform.rotation);
+					pcubriendo = Instantiate (ecubriendo, new Vector3 (transform.position.x, transform.position.y + 2.5f, -10f), transform.rotation);
 					cubrido = true;
 					poder = poder - 5f;
 					barravida2.vida9 += 5;
@@ -631,7 +631,7 @@ public class enemy4 : MonoBehaviour {
 					caido = false;
 					anim.CrossFade ("ecx.broly.ssj4.qc_skeleton|left_strong_attack1_hit");
 					golpeado = true;
-					pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+					pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
 					if (game.sayayin == 1) {
 						vida = vida - 2f;
 						barravida2.vida2 += 2;
@@ -658,7 +658,7 @@ public class enemy4 : MonoBehaviour {
 					golpeado = false;
 					anim.CrossFade ("ecx.broly.ssj4.qc_skeleton|left_strong_attack1_hit");
 					golpeado = true;
-					pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+					pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
 					if (game.sayayin == 1) {
 						vida = vida - 2f;
 						barravida2.vida2 += 2;
@@ -672,7 +672,7 @@ public class enemy4 : MonoBehaviour {
 						barravida2.vida2 += 8;
 					}
 				} else if (poder > 5f && cubrido == false) {
-					pcubriendo = (GameObject)Instantiate (ecubriendo, new Vector3 (transform.position.x, transform.position.y + 2.5f, -10f), transform.rotation);
+					pcubriendo = Instantiate (ecubriendo, new Vector3 (transform.position.x, transform.position.y + 2.5f, -10f), transform.rotation);
 					cubrido = true;
 					poder = poder - 5f;
 					barravida2.vida9 += 5;
@@ -685,7 +685,7 @@ public class enemy4 : MonoBehaviour {
 					caido = false;
 					anim.CrossFade ("ecx.broly.ssj4.qc_skeleton|left_strong_attack1_hit");
 					golpeado = true;
-					pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+					pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
 					if (game.sayayin == 1) {
 						vida = vida - 2f;
 						barravida2.vida2 += 2;

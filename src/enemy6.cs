@@ -193,7 +193,7 @@ public class enemy6 : MonoBehaviour {
 					barravida2.vida2+=50;
 					anim.CrossFade ("ecx.beerus.qc_skeleton|back_flip");
 					caido=true;
-					pSangrepokita=(GameObject)Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,11.33f), Sangrepokita.transform.rotation);
+					pSangrepokita=Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,11.33f), Sangrepokita.transform.rotation);
 					controlador.pespecial=false;
 					controlador2.pespecial=false;
 					controlador3.pespecial=false;
@@ -213,8 +213,8 @@ public class enemy6 : MonoBehaviour {
 						if(accion<0.5f&&poder>50)
 						{
 							anim.CrossFade ("ecx.beerus.qc_skeleton|left_medium_attack1");
-							pspatada = (GameObject)Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
-							pspoder = (GameObject)Instantiate (spoder, new Vector3 (transform.position.x - 1, transform.position.y + 0.2f, -10), spoder.transform.rotation);
+							pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
+							pspoder = Instantiate (spoder, new Vector3 (transform.position.x - 1, transform.position.y + 0.2f, -10), spoder.transform.rotation);
 							dpoder=true;
 							ataque2=true;
 							slah=false;
@@ -235,7 +235,7 @@ public class enemy6 : MonoBehaviour {
 					golpeado=true;
 					vida-=10;
 					barravida2.vida2+=10;
-					pSangrepokita=(GameObject)Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10), Sangrepokita.transform.rotation);
+					pSangrepokita=Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10), Sangrepokita.transform.rotation);
 					}
 					golpeextra=false;
 				}
@@ -299,7 +299,7 @@ public class enemy6 : MonoBehaviour {
 					{
 						if(!caido&&!golpeado)
 						{
-						psla=(GameObject)Instantiate (sla, new Vector3(transform.position.x,transform.position.y+1.0f,-10), sla.transform.rotation);
+						psla=Instantiate (sla, new Vector3(transform.position.x,transform.position.y+1.0f,-10), sla.transform.rotation);
 						}
 						tiempogolpe=0;slah=false;
 					}
@@ -347,15 +347,15 @@ public class enemy6 : MonoBehaviour {
 					{
 						anim.CrossFade ("ecx.beerus.qc_skeleton|ref_autopunch");
 						ataque=true;
-						pspatada = (GameObject)Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
+						pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
 						bpspatada=true;
 						slah=false;
 					}
 					if(accion>0.2f&&accion<0.3f&&poder>50)
 					{
 						anim.CrossFade ("ecx.beerus.qc_skeleton|left_medium_attack1");
-						pspatada = (GameObject)Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
-						pspoder = (GameObject)Instantiate (spoder, new Vector3 (transform.position.x - 1, transform.position.y + 0.2f, -10), spoder.transform.rotation);
+						pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
+						pspoder = Instantiate (spoder, new Vector3 (transform.position.x - 1, transform.position.y + 0.2f, -10), spoder.transform.rotation);
 						dpoder=true;
 						ataque2=true;
 						slah=false;
@@ -368,7 +368,7 @@ public class enemy6 : MonoBehaviour {
 					if(accion>0.3f&&accion<0.5f&&caido==false&&controlador.iespecial==false&&poder>150&&pespecial==false&&controlador2.iespecial==false)
 					{
 							anim.CrossFade ("ecx.beerus.qc_skeleton|combo_1");
-							psespada = (GameObject)Instantiate (sespada, new Vector3 (transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation);
+							psespada = Instantiate (sespada, new Vector3 (transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation);
 							bsespada=true;
 							ataque4=true;
 							// While iespecial is set, right hand, ball and beam hits are ignored.
@@ -379,7 +379,7 @@ public class enemy6 : MonoBehaviour {
 					{
 						anim.CrossFade ("ecx.beerus.qc_skeleton|blow_kick_front");
 						ataque3=true;
-						pspatada = (GameObject)Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
+						pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
 						bpspatada=true;
 						if(slah==false)
 						{
@@ -419,7 +419,7 @@ public class enemy6 : MonoBehaviour {
 					// hit or down in that window, nothing fires and no power is spent.
 					if(tiempoa4>1&&actip2==false&&golpeado==false&&caido==false)
 					{
-						pspoder2 = (GameObject)Instantiate (spoder2, new Vector3 (transform.position.x - 1.8f, transform.position.y - 1, -10), spoder.transform.rotation);
+						pspoder2 = Instantiate (spoder2, new Vector3 (transform.position.x - 1.8f, transform.position.y - 1, -10), spoder.transform.rotation);
 						pespecial=true;
 						actip2=true;
 						poder-=150;
@@ -496,7 +496,7 @@ public class enemy6 : MonoBehaviour {
 			ataque=false;ataque2=false;ataque3=false;parado=false;corriendo=false;caido=false;
 			anim.CrossFade ("ecx.beerus.qc_skeleton|left_strong_attack1_hit");
 			golpeado=true;
-				pSangrepokita=(GameObject)Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10), Sangrepokita.transform.rotation);
+				pSangrepokita=Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10), Sangrepokita.transform.rotation);
 			if(game.sayayin==1)
 			{
 					vida-=2;
@@ -517,7 +517,7 @@ public class enemy6 : MonoBehaviour {
 			{
 				if(poder>5f&&cubrido==false)
 				{
-					pcubriendo=(GameObject)Instantiate (ecubriendo, new Vector3(transform.position.x,transform.position.y+2.5f,-10), transform.rotation);
+					pcubriendo=Instantiate (ecubriendo, new Vector3(transform.position.x,transform.position.y+2.5f,-10), transform.rotation);
 					cubrido=true;
 					poder-=5;
 					barravida2.vida9+=5;
@@ -527,7 +527,7 @@ public class enemy6 : MonoBehaviour {
 					ataque=false;ataque2=false;ataque3=false;parado=false;corriendo=false;caido=false;
 					anim.CrossFade ("ecx.beerus.qc_skeleton|left_strong_attack1_hit");
 					golpeado=true;
-					pSangrepokita=(GameObject)Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10), Sangrepokita.transform.rotation);
+					pSangrepokita=Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10), Sangrepokita.transform.rotation);
 					if(game.sayayin==1)
 					{
 						vida-=2;
@@ -555,7 +555,7 @@ public class enemy6 : MonoBehaviour {
 			ataque=false;ataque2=false;ataque3=false;parado=false;corriendo=false;golpeado=false;
 			anim.CrossFade ("ecx.beerus.qc_skeleton|left_strong_attack1_hit");
 			golpeado=true;
-				pSangrepokita=(GameObject)Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10), Sangrepokita.transform.rotation);
+				pSangrepokita=Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10), Sangrepokita.transform.rotation);
 			if(game.sayayin==1)
 			{
 					vida-=2;
@@ -576,7 +576,7 @@ public class enemy6 : MonoBehaviour {
 			{
 				if(poder>5f&&cubrido==false)
 				{
-					pcubriendo=(GameObject)Instantiate (ecubriendo, new Vector3(transform.position.x,transform.position.y+2.5f,-10), transform.rotation);
+					pcubriendo=Instantiate (ecubriendo, new Vector3(transform.position.x,transform.position.y+2.5f,-10), transform.rotation);
 					cubrido=true;
 					poder-=5;
 					barravida2.vida9+=5;
@@ -586,7 +586,7 @@ public class enemy6 : MonoBehaviour {
 					ataque=false;ataque2=false;ataque3=false;parado=false;corriendo=false;caido=false;
 					anim.CrossFade ("ecx.beerus.qc_skeleton|left_strong_attack1_hit");
 					golpeado=true;
-					pSangrepokita=(GameObject)Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10), Sangrepokita.transform.rotation);
+					pSangrepokita=Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y+1,-10), Sangrepokita.transform.rotation);
 					if(game.sayayin==1)
 					{
 						vida-=2;
