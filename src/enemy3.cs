@@ -252,7 +252,7 @@ public class enemy3 : MonoBehaviour
 
                     // Regaining power lowers the spent-power counter by the same 50, keeping poder
                     // + vida9 at 256.
-                    barravida2.vida9 = (int)barravida2.vida9 - 50;
+                    barravida2.vida9 = barravida2.vida9 - 50;
 
                     tiempopoder = 0;
                 }
@@ -268,7 +268,7 @@ public class enemy3 : MonoBehaviour
 
                     // Damage is added to vida2 by the same amount taken from vida, so the bar and
                     // life stay in step: 300 - 50 = 250 life with vida2 at 50.
-                    barravida2.vida2 = (int)barravida2.vida2 + 50;
+                    barravida2.vida2 = barravida2.vida2 + 50;
 
 
                     anim.CrossFade("majinbuu.qc_skeleton|back_flip");
@@ -316,7 +316,7 @@ public class enemy3 : MonoBehaviour
                             bpspatada = true;
 
                             poder = poder - 50;
-                            barravida2.vida9 = (int)barravida2.vida9 + 50;
+                            barravida2.vida9 = barravida2.vida9 + 50;
 
                         }
 
@@ -357,7 +357,7 @@ public class enemy3 : MonoBehaviour
                         // A bonus strike always takes 10 life, whatever the game.sayayin level.
                         vida = vida - 10;
 
-                        barravida2.vida2 = (int)barravida2.vida2 + 10;
+                        barravida2.vida2 = barravida2.vida2 + 10;
 
                         pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 
@@ -545,7 +545,7 @@ public class enemy3 : MonoBehaviour
                         bpspatada = true;
 
                         poder = poder - 50;
-                        barravida2.vida9 = (int)barravida2.vida9 + 50;
+                        barravida2.vida9 = barravida2.vida9 + 50;
 
 
 
@@ -636,7 +636,7 @@ public class enemy3 : MonoBehaviour
                         actip2 = true;
 
                         poder = poder - 150;
-                        barravida2.vida9 = (int)barravida2.vida9 + 150;
+                        barravida2.vida9 = barravida2.vida9 + 150;
                     }
 
 
@@ -752,19 +752,19 @@ public class enemy3 : MonoBehaviour
                 if (game.sayayin == 1)
                 {
                     vida = vida - 2;
-                    barravida2.vida2 = (int)barravida2.vida2 + 2;
+                    barravida2.vida2 = barravida2.vida2 + 2;
                 }
                 if (game.sayayin == 2)
                 {
                     vida = vida - 4;
 
-                    barravida2.vida2 = (int)barravida2.vida2 + 4;
+                    barravida2.vida2 = barravida2.vida2 + 4;
                 }
                 if (game.sayayin == 3)
                 {
                     vida = vida - 8;
 
-                    barravida2.vida2 = (int)barravida2.vida2 + 8;
+                    barravida2.vida2 = barravida2.vida2 + 8;
                 }
 
             }
@@ -777,7 +777,7 @@ public class enemy3 : MonoBehaviour
                     // A block costs 5 power, recorded on the spent-power bar like any other spend.
                     poder = poder - 5;
 
-                    barravida2.vida9 = (int)barravida2.vida9 + 5;
+                    barravida2.vida9 = barravida2.vida9 + 5;
                 }
                 else
                 {
@@ -799,18 +799,18 @@ public class enemy3 : MonoBehaviour
                     {
                         vida = vida - 2;
 
-                        barravida2.vida2 = (int)barravida2.vida2 + 2;
+                        barravida2.vida2 = barravida2.vida2 + 2;
                     }
                     if (game.sayayin == 2)
                     {
                         vida = vida - 4;
-                        barravida2.vida2 = (int)barravida2.vida2 + 4;
+                        barravida2.vida2 = barravida2.vida2 + 4;
                     }
                     if (game.sayayin == 3)
                     {
                         vida = vida - 8;
 
-                        barravida2.vida2 = (int)barravida2.vida2 + 8;
+                        barravida2.vida2 = barravida2.vida2 + 8;
                     }
 
 
@@ -847,18 +847,18 @@ public class enemy3 : MonoBehaviour
 
 
 
-                    barravida2.vida2 = (int)barravida2.vida2 + 2;
+                    barravida2.vida2 = barravida2.vida2 + 2;
                 }
                 if (game.sayayin == 2)
                 {
                     vida = vida - 4;
-                    barravida2.vida2 = (int)barravida2.vida2 + 4;
+                    barravida2.vida2 = barravida2.vida2 + 4;
                 }
                 if (game.sayayin == 3)
                 {
                     vida = vida - 8;
 
-                    barravida2.vida2 = (int)barravida2.vida2 + 8;
+                    barravida2.vida2 = barravida2.vida2 + 8;
                 }
 
             }
@@ -870,7 +870,7 @@ public class enemy3 : MonoBehaviour
                     cubrido = true;
                     poder = poder - 5;
 
-                    barravida2.vida9 = (int)barravida2.vida9 + 5;
+                    barravida2.vida9 = barravida2.vida9 + 5;
                 }
                 else
                 {
@@ -894,18 +894,18 @@ public class enemy3 : MonoBehaviour
 
 
 
-                        barravida2.vida2 = (int)barravida2.vida2 + 2;
+                        barravida2.vida2 = barravida2.vida2 + 2;
                     }
                     if (game.sayayin == 2)
                     {
                         vida = vida - 4;
-                        barravida2.vida2 = (int)barravida2.vida2 + 4;
+                        barravida2.vida2 = barravida2.vida2 + 4;
                     }
                     if (game.sayayin == 3)
                     {
                         vida = vida - 8;
 
-                        barravida2.vida2 = (int)barravida2.vida2 + 8;
+                        barravida2.vida2 = barravida2.vida2 + 8;
                     }
 
                 }
@@ -948,21 +948,21 @@ public class enemy3 : MonoBehaviour
                 vida = vida - 10;
 
 
-                barravida2.vida2 = (int)barravida2.vida2 + 10;
+                barravida2.vida2 = barravida2.vida2 + 10;
             }
             if (game.sayayin == 2)
             {
                 vida = vida - 20;
 
 
-                barravida2.vida2 = (int)barravida2.vida2 + 20;
+                barravida2.vida2 = barravida2.vida2 + 20;
             }
             if (game.sayayin == 3)
             {
                 vida = vida - 30;
 
 
-                barravida2.vida2 = (int)barravida2.vida2 + 30;
+                barravida2.vida2 = barravida2.vida2 + 30;
             }
 
         }
@@ -995,21 +995,21 @@ public class enemy3 : MonoBehaviour
                 vida = vida - 10;
 
 
-                barravida2.vida2 = (int)barravida2.vida2 + 10;
+                barravida2.vida2 = barravida2.vida2 + 10;
             }
             if (game.sayayin == 2)
             {
                 vida = vida - 20;
 
 
-                barravida2.vida2 = (int)barravida2.vida2 + 20;
+                barravida2.vida2 = barravida2.vida2 + 20;
             }
             if (game.sayayin == 3)
             {
                 vida = vida - 30;
 
 
-                barravida2.vida2 = (int)barravida2.vida2 + 30;
+                barravida2.vida2 = barravida2.vida2 + 30;
             }
 
 
